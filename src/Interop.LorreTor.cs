@@ -63,4 +63,23 @@ namespace LorreTor
         [System.Runtime.InteropServices.DispId(3)]
         bool DisplayClose();
     }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("B60F3F99-E53F-45A0-B740-BF8DAE0032F2")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _DZalvinorSIPUserAgentShowOCXEvents
+    {
+    }
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_DZalvinorSIPUserAgentShowOCXEvents), typeof(_DZalvinorSIPUserAgentShowOCXEvents_EventProvider))]
+    public interface _DZalvinorSIPUserAgentShowOCXEvents_Event
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("E816DBA4-08D9-4FDE-AF41-ADF449CC5BB7")]
+    [System.Runtime.InteropServices.CoClass(typeof(ZalvinorSIPUserAgentShowOCXClass))]
+    public interface ZalvinorSIPUserAgentShowOCX : _DZalvinorSIPUserAgentShowOCX, _DZalvinorSIPUserAgentShowOCXEvents_Event
+    {
+    }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using Microsoft.Win32;
 namespace LorreTor
@@ -41,6 +42,16 @@ namespace LorreTor
 			// The cast throws if the object lacks IConnectionPointContainer.
 			m_ConnectionPointContainer
 				=(IConnectionPointContainer)RCWOfConnectionPointContainer;
+		}
+		public void Finalize()
+		{
+			if(m_ConnectionPoint==null)
+				return;
+			foreach(_DZalvinorSIPUserAgentShowOCXEvents_SinkHelper pSinkHelper in m_aEventSinkHelpers)
+				m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
+			Marshal.ReleaseComObject(m_ConnectionPoint);
+			m_ConnectionPoint=null;
+			m_aEventSinkHelpers=null;
 		}
 		#region Dispose
 		public void Dispose()
