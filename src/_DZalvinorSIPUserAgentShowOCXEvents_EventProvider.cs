@@ -18,15 +18,13 @@ namespace LorreTor
 		IConnectionPoint m_ConnectionPoint;
 		void Init()
 		{
-			IConnectionPoint pConnectionPoint=null;
 			// Guid(byte[]) needs exactly 16 bytes; the first three fields are read little-endian.
 			Guid IID_ConnectionPoint=new Guid(new byte[16]{
 															  0x99, 0x3f, 0xf, 0xb6, 0x3f, 0xe5, 
 															  0xa0, 0x45, 0xb7, 0x40, 0xbf, 0x8d, 
 															  0xae, 0x0, 0x32, 0xf2 });
 			m_ConnectionPointContainer.FindConnectionPoint(
-				ref IID_ConnectionPoint, out pConnectionPoint);
-			m_ConnectionPoint =(IConnectionPoint)pConnectionPoint;
+				ref IID_ConnectionPoint, out m_ConnectionPoint);
 			// The connection point and sink list exist only after Init, which the constructor does
 			// not call.
 			m_aEventSinkHelpers=new ArrayList();
